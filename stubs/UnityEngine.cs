@@ -21,14 +21,14 @@ namespace UnityEngine {
         }
 
         public static GameObject Find(string name) {
-            live.TryGetValue(name, out GameObject found);
+            live.TryGetValue(name, out var found);
             return found;
         }
     }
 
     public class Transform {
         public Vector3 position;
-        public Vector3 forward = new Vector3(0, 0, 1);
+        public Vector3 forward;
 
         public void LookAt(Transform target) {
             float dx = target.position.x - position.x;
