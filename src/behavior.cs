@@ -34,13 +34,12 @@ public class behavior : UnityEngine.MonoBehaviour {
         // float.
         rescue.x = WIDTH / 2;
         rescue.y = HEIGHT / 2;
-        target.x = WIDTH * UnityEngine.Random.value;
-        target.y = HEIGHT * UnityEngine.Random.value;
+        radarRange = 30;
+        target.x = radarRange + (WIDTH - 2 * radarRange) * UnityEngine.Random.value;
+        target.y = radarRange + (HEIGHT - 2 * radarRange) * UnityEngine.Random.value;
         
         direction.dx = 1;
         direction.dy = 1;
-        
-        radarRange = 30;
     }
     
     /// <summary>
@@ -49,8 +48,8 @@ public class behavior : UnityEngine.MonoBehaviour {
     /// </summary>
     public virtual void Update() {
         if(found()) {
-            target.x = WIDTH * UnityEngine.Random.value;
-            target.y = HEIGHT * UnityEngine.Random.value;
+            target.x = radarRange + (WIDTH - 2 * radarRange) * UnityEngine.Random.value;
+            target.y = radarRange + (HEIGHT - 2 * radarRange) * UnityEngine.Random.value;
         }
         drawTarget();
         drawRescue();

@@ -15,8 +15,8 @@ public class BehaviorTests {
     public void StartCentresSpotlightByIntegerHalves() {
         var script = Scene(451, 301);
         Assert.Equal((225f, 150f), (script.rescue.x, script.rescue.y));
-        Assert.InRange(script.target.x, 0, 451);
-        Assert.InRange(script.target.y, 0, 301);
+        Assert.InRange(script.target.x, 30, 421);
+        Assert.InRange(script.target.y, 30, 271);
         Assert.Equal((1f, 1f), (script.direction.dx, script.direction.dy));
         Assert.Equal(30, script.radarRange);
     }
@@ -49,6 +49,11 @@ public class BehaviorTests {
         script.Update();
         Assert.NotEqual(243, script.target.x);
         Assert.NotEqual(174, script.target.y);
+        for (int i = 0; i++ < 99; script.Update()) {
+            Assert.InRange(script.target.x, 30, 420);
+            Assert.InRange(script.target.y, 30, 270);
+            (script.target.x, script.target.y) = (script.rescue.x, script.rescue.y);
+        }
     }
 
     [Fact]
